@@ -1,4 +1,4 @@
-// The start: does the engine's part. Builds the scene, sends Start, then runs a 0.1 s frame for each input line.
+// The start: plays the engine, building the scene and running a 0.1 s frame per input line.
 using System;
 using UnityEngine;
 
@@ -17,8 +17,7 @@ actions.medicMaterial = new Material { name = "Paramedic" };
 GameObject buttons = new GameObject ();
 buttons.AddComponent<virtualButtonTest> ();
 VirtualButtonBehaviour[] button = { buttons.AddComponent<VirtualButtonBehaviour> (), buttons.AddComponent<VirtualButtonBehaviour> () };
-foreach (GameObject o in GameObject.all)
-	o.SendMessage ("Start");
+GameObject.all.ForEach (o => o.SendMessage ("Start"));
 Time.deltaTime = 0.1f;
 string line;
 while ((line = Console.ReadLine ()) != null)
@@ -30,7 +29,6 @@ while ((line = Console.ReadLine ()) != null)
 		interior.SendMessage ("changeToTexture", word[1]);
 	if (word[0] == "press" || word[0] == "release")
 		button[int.Parse (word[1])].SetPressed (word[0] == "press");
-	foreach (GameObject o in GameObject.all)
-		o.SendMessage ("Update");
+	GameObject.all.ForEach (o => o.SendMessage ("Update"));
 	Console.WriteLine ($"{Time.time:0.0} {skybox.material.name} {coverRenderer.material.color.a:0.0}");
 }

@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine, its Android bridge and Vuforia's virtual buttons, with only the members called.
-// It keeps no hierarchy: an object's children are its own components.
+// Stand-in for Unity, its Android bridge and Vuforia's virtual buttons: called members only, no hierarchy.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -49,7 +48,7 @@ namespace UnityEngine
 	public static class Mathf { public static float Clamp01 (float value) { return Math.Clamp (value, 0f, 1f); } }
 	public static class Input
 	{
-		public static KeyCode keyReleased; // set by the host each frame
+		public static KeyCode keyReleased;
 		public static bool GetKeyUp (KeyCode key) { return key == keyReleased; }
 	}
 	public static class Debug { public static void Log (object message) { Console.WriteLine (message); } }
@@ -71,7 +70,7 @@ public class VirtualButtonAbstractBehaviour : UnityEngine.MonoBehaviour
 {
 	private List<IVirtualButtonEventHandler> handlers = new ();
 	public void RegisterEventHandler (IVirtualButtonEventHandler handler) { handlers.Add (handler); }
-	// The host's call, as the AR camera's, when the button is pressed or released.
+	// Called by the host, as by the AR camera.
 	public void SetPressed (bool pressed)
 	{
 		foreach (IVirtualButtonEventHandler handler in handlers)
