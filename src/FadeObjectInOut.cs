@@ -18,7 +18,6 @@ public class FadeObjectInOut : MonoBehaviour
 		fadeDirection = -1f;
 	}
 
-	// Update is called once per frame
 	void Update ()
 	{
 		Material material = GetComponent<Renderer> ().material;

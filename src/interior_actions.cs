@@ -49,8 +49,8 @@ public class interior_actions : MonoBehaviour
 			if (Input.GetKeyUp (KeyCode.Escape)) 
 			{
 					Debug.Log ("onResume Received");
-					AndroidJavaClass jclass = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
-					AndroidJavaObject activity = jclass.GetStatic<AndroidJavaObject> ("currentActivity");
+					using (AndroidJavaClass jclass = new AndroidJavaClass ("com.unity3d.player.UnityPlayer"))
+					using (AndroidJavaObject activity = jclass.GetStatic<AndroidJavaObject> ("currentActivity"))
 		              activity.Call("onBackPressed");
 		       
 			}

@@ -53,8 +53,9 @@ namespace UnityEngine
 	}
 	public static class Debug { public static void Log (object message) { Console.WriteLine (message); } }
 
-	public class AndroidJavaObject (string path)
+	public class AndroidJavaObject (string path) : IDisposable
 	{
+		public void Dispose () {}
 		public T GetStatic<T> (string fieldName) { return (T)(object)new AndroidJavaObject (path + "." + fieldName); }
 		public void Call (string methodName) { Debug.Log (path + "." + methodName + "()"); }
 	}
