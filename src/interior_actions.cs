@@ -58,7 +58,7 @@ public class interior_actions : MonoBehaviour
 	}
 	private void changeToTexture(string textureToLoad)
 	{
-		UnityEngine.Debug.Log (Camera.main.GetComponent<Skybox>().material.name + ":" + textureToLoad);
+		Debug.Log (Camera.main.GetComponent<Skybox>().material.name + ":" + textureToLoad);
 			// Compares against the material's name, so the material assets must be named
 			// "Paramedic" and "Cockpit" for repeat requests to be ignored.
 			if (Camera.main.GetComponent<Skybox> ().material.name != textureToLoad) {

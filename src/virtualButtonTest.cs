@@ -10,7 +10,7 @@ public class virtualButtonTest : MonoBehaviour,
 		
 		for (int i = 0; i < vbs.Length; ++i)
 		{
-				UnityEngine.Debug.Log ("Hello");
+				Debug.Log ("Hello");
 			vbs[i].RegisterEventHandler(this);
 		}
 	}
